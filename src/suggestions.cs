@@ -1,0 +1,399 @@
+using System;
+using System.Collections;
+using System.Drawing;
+using System.Windows.Forms;
+
+
+namespace SuperSpellCheckerLibrary
+{
+    public partial class Suggestions : Form
+    {
+        public ArrayList ignoreList;
+
+        private String word;
+
+        public bool cancelSpellChecking;
+
+        private int rowIndex;
+        private int columnIndex;
+
+        /// <summary>
+        /// Two positions are kept: one in the raw RTF, used to splice RTF content, and one in the
+        /// plain display text, used for plain text boxes.
+        /// </summary>
+        private int foundRTFIndex;
+        private int foundTextIndex;
+
+        private string rtf;
+
+        private Control parentControl;
+        private UserDictionary userDictionary;
+
+        private bool wordEdited;
+
+        public Suggestions()
+        {
+            // Starting empty makes the first advance in setTextBeingChecked add zero.
+            word = "";
+            rtf = "";
+
+            this.ignoreList = new ArrayList();
+
+            InitializeComponent();
+        }
+
+        public string s_lblAuxTextIsOk
+        {
+            get { return this.lblAuxMsgTextIsOk.Text; }
+        }
+
+        public string s_lblAuxVerificationOK
+        {
+            get { return this.lblSpellCheckDialog.Text; }
+        }
+
+
+        internal void addSuggestedWords(string[] propossedWords)
+        {
+
+            this.lstSuggestions.Items.Clear();
+
+            foreach (string item in propossedWords)
+            {
+                this.lstSuggestions.Items.Add(item);
+
+                // The list stops after the 13th item.
+                if (this.lstSuggestions.Items.Count > 12)
+                {
+                    break;
+                }
+            }
+
+            if (this.lstSuggestions.Items.Count > 0)
+            {
+                this.btReplaceAll.Enabled = this.btReplace.Enabled = true;
+
+                this.lstSuggestions.SelectedIndex = 0;
+            }
+            else
+            {
+                this.btReplaceAll.Enabled = this.btReplace.Enabled = false;
+
+                this.txtGoodWord.Text = "";
+            }
+
+            // Clearing or filling txtGoodWord above raises TextChanged, which sets this flag; it
+            // is reset last so a fresh word never counts as edited.
+            this.wordEdited = false;
+        }
+
+
+        #region Code
+
+        private void btAdd_Click(object sender, EventArgs e)
+        {
+            m_addWordToUserDictionary(this.word);
+        }
+
+        private void btCancel_Click(object sender, EventArgs e)
+        {
+            // The caller reads this flag to stop the whole run; setTextBeingChecked resets it for
+            // each new word.
+            this.cancelSpellChecking = true;
+
+            this.Close();
+        }
+
+        private void btIgnore_Click(object sender, EventArgs e)
+        {
+            //This word is good..
+
+            this.Close();
+        }
+
+        private void btIgnoreAll_Click(object sender, EventArgs e)
+        {
+            int r = this.ignoreList.Add(this.word);
+
+            this.Close();
+        }
+
+        private void btReplace_Click(object sender, EventArgs e)
+        {
+            #region convertintToRTF
+            String rtfContent = "";
+            String goodWord = this.txtGoodWord.Text;
+            String typeName = this.parentControl.GetType().Name;
+
+            if (typeName == "TextControl")
+            {
+                if (foundRTFIndex > 0)
+                {
+                    rtfContent += this.rtf.Substring(0, foundRTFIndex);
+                }
+
+                rtfContent += goodWord;
+
+                // The word is spliced out by position. For "a teh b" with index 2, "teh" and
+                // "the", the result is "a " + "the" + " b".
+                rtfContent += this.rtf.Substring(foundRTFIndex + this.word.Length);
+
+                TextControlProxy.LoadRTF(parentControl, rtfContent);
+            }
+            else if (typeName.Substring(0, Math.Min(11, typeName.Length)) == "RichTextBox")
+            {
+                if (foundRTFIndex > 0)
+                {
+                    rtfContent += ((RichTextBox)this.parentControl).Rtf.Substring(0, foundRTFIndex);
+                }
+
+                rtfContent += goodWord;
+
+                rtfContent += ((RichTextBox)this.parentControl).Rtf.Substring(foundRTFIndex + this.word.Length);
+
+                ((RichTextBox)this.parentControl).Rtf = rtfContent;
+            }
+            else if (typeName == "DataGridView")
+            {
+                if (foundRTFIndex > 0)
+                {
+                    rtfContent += rtf.Substring(0, foundRTFIndex);
+                }
+
+                rtfContent += goodWord;
+
+                rtfContent += rtf.Substring(foundRTFIndex + this.word.Length);
+
+                DataGridView dv = (DataGridView)this.parentControl;
+                dv[this.columnIndex, this.rowIndex].Value = rtfContent;
+            }
+            else
+            {
+                if (this.foundTextIndex > 0)
+                {
+                    rtfContent += this.parentControl.Text.Substring(0, foundTextIndex);
+                }
+
+                rtfContent += goodWord;
+
+                rtfContent += this.parentControl.Text.Substring(foundTextIndex + this.word.Length);
+
+                this.parentControl.Text = rtfContent;
+            }
+
+            #endregion
+
+            ////if the $textBoxGood text was edited adicionar ao dicionario
+            if (wordEdited)
+            {
+                m_addWordToUserDictionary(txtGoodWord.Text);
+            }
+
+            this.Close();
+        }
+
+        private void btReplaceAll_Click(object sender, EventArgs e)
+        {
+            string goodWord = this.txtGoodWord.Text;
+            string rtfContent;
+            DataGridView dv;
+            string cellValue;
+
+            switch (this.parentControl.GetType().Name)
+            {
+                case "TextControl":
+                    rtfContent = TextControlProxy.SaveRTF(this.parentControl);
+
+                    // String.Replace is case-sensitive and changes every occurrence, including
+                    // ones inside longer words.
+                    rtfContent = rtfContent.Replace(this.word, goodWord);
+
+                    TextControlProxy.LoadRTF(parentControl, rtfContent);
+                    break;
+                case "DataGridView":
+                    dv = (DataGridView)this.parentControl;
+
+                    cellValue = dv[this.columnIndex, this.rowIndex].Value.ToString();
+
+                    cellValue = cellValue.Replace(this.word, goodWord);
+
+                    dv[this.columnIndex, this.rowIndex].Value = cellValue;
+                    break;
+                default:
+                    this.parentControl.Text = this.parentControl.Text.Replace(this.word, goodWord);
+                    break;
+            }
+
+            //if the $textBoxGood text was edited adicionar ao dicionario
+            if (wordEdited)
+            {
+                m_addWordToUserDictionary(txtGoodWord.Text);
+            }
+
+            this.Close();
+        }
+
+        private void lstSuggestions_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            this.txtGoodWord.Text = this.lstSuggestions.Text;
+            // Setting the text box raises TextChanged first, which sets the flag to true, so it
+            // must be cleared afterwards. A choice from the list therefore never counts as an
+            // edit.
+            this.wordEdited = false;
+        }
+
+        private void m_addWordToUserDictionary(string wordToAdd)
+        {
+            this.userDictionary.Add(wordToAdd);
+        }
+
+        internal bool setTextBeingChecked(Control c, int columnIndex, int rowIndex, string word,
+            int percentageComplete, UserDictionary userDictionary)
+        {
+            this.columnIndex = columnIndex;
+            this.rowIndex = rowIndex;
+
+            this.userDictionary = userDictionary;
+
+            int auxFoundRichText;
+            string valueString;
+            DataGridView dv;
+            object value;
+
+            #region loading text into the rich text box
+
+            if ((this.foundRTFIndex == -1) || (this.foundTextIndex == -1))
+            {
+                this.foundRTFIndex = 0;
+                this.foundTextIndex = 0;
+            }
+            else
+            {
+                // This.word still holds the previous word here, since it is only replaced further
+                // down, so the search resumes just past it. For example, "teh" found at 10 starts
+                // the next search at 13.
+                this.foundRTFIndex = this.foundRTFIndex + this.word.Length;
+                this.foundTextIndex = this.foundTextIndex + this.word.Length;
+            }
+
+            // This matches only the exact TextBox type. A derived class falls through to the name
+            // checks and throws unless its name matches one.
+            if (c.GetType() == typeof(System.Windows.Forms.TextBox))
+            {
+                this.rtf = c.Text;
+
+                this.rtbTextChecked.Text = this.rtf;
+
+                auxFoundRichText = this.rtbTextChecked.Find(word, this.foundTextIndex, RichTextBoxFinds.WholeWord | RichTextBoxFinds.MatchCase);
+
+                if (auxFoundRichText >= 0)
+                {
+                    this.foundRTFIndex = this.foundTextIndex = auxFoundRichText;
+                }
+            }
+            else
+            {
+                string typeName = c.GetType().Name;
+
+                // Any type whose name starts with "RichTextBox" is handled here. Math.Min keeps
+                // Substring from throwing on names shorter than 11 characters.
+                if (typeName.Substring(0, Math.Min(11, typeName.Length)) == "RichTextBox")
+                {
+                    this.rtf = ((RichTextBox)c).Rtf;
+                    this.rtbTextChecked.Rtf = ((RichTextBox)c).Rtf;
+
+                    // A plain substring search in the RTF markup, not whole-word, while the text
+                    // index comes from Find on the displayed text.
+                    auxFoundRichText = this.rtbTextChecked.Rtf.IndexOf(word, this.foundRTFIndex);
+
+                    if (auxFoundRichText >= 0)
+                    {
+                        this.foundTextIndex = this.rtbTextChecked.Find(word, this.foundTextIndex, RichTextBoxFinds.WholeWord | RichTextBoxFinds.MatchCase);
+
+                        this.foundRTFIndex = auxFoundRichText;
+                    }
+                }
+                else if (typeName == "TextControl")
+                {
+                    this.rtf = TextControlProxy.SaveRTF(c);
+
+                    this.rtbTextChecked.Rtf = this.rtf;
+
+                    auxFoundRichText = this.rtf.IndexOf(word, this.foundRTFIndex);
+
+                    if (auxFoundRichText >= 0)
+                    {
+                        this.foundTextIndex = this.rtbTextChecked.Find(word, this.foundTextIndex, RichTextBoxFinds.WholeWord | RichTextBoxFinds.MatchCase);
+
+                        this.foundRTFIndex = auxFoundRichText;
+                    }
+                }
+                else if (typeName == "DataGridView")
+                {
+                    dv = (DataGridView)c;
+                    value = dv[columnIndex, rowIndex].Value;
+
+                    if (value != null)
+                    {
+                        valueString = value.ToString();
+
+                        this.rtf = valueString;
+
+                        this.rtbTextChecked.Text = this.rtf;
+
+                        auxFoundRichText = this.rtbTextChecked.Find(word, this.foundTextIndex, RichTextBoxFinds.WholeWord | RichTextBoxFinds.MatchCase);
+
+                        if (auxFoundRichText >= 0)
+                        {
+                            this.foundRTFIndex = this.foundTextIndex = auxFoundRichText;
+                        }
+                    }
+                }
+                else
+                {
+                    throw new Exception("Control type not supported.");
+                }
+            }
+
+            #endregion
+
+            // An ignored word returns before parentControl, word and cancelSpellChecking are
+            // updated.
+            if (this.ignoreList.Contains(word))
+            {
+                return false;
+            }
+
+            this.cancelSpellChecking = false;
+
+            this.parentControl = c;
+            this.word = word;
+
+            // Every "$" in the template label is replaced by the word in double quotes.
+            this.lblReplaceWith.Text = this.lblAuxReplaceWith.Text.Replace("$", '"'.ToString() + word + '"'.ToString());
+            this.lblProgress.Text = percentageComplete.ToString() + " %";
+
+            // Find above selected the match in the preview box, so this formatting lands only on
+            // the misspelled word. Select(0, 0) then drops the selection and leaves the highlight.
+            this.rtbTextChecked.SelectionFont = new Font(this.rtbTextChecked.SelectionFont, FontStyle.Bold | FontStyle.Underline);
+            this.rtbTextChecked.SelectionColor = Color.Red;
+            this.rtbTextChecked.SelectionBackColor = Color.Yellow;
+
+            this.rtbTextChecked.ScrollToCaret();
+
+            this.rtbTextChecked.Select(0, 0);
+
+            return foundRTFIndex >= 0;
+        }
+
+        private void txtGoodWord_TextChanged(object sender, EventArgs e)
+        {
+            this.wordEdited = true;
+
+            // An empty replacement disables both replace buttons.
+            this.btReplace.Enabled = this.btReplaceAll.Enabled = this.txtGoodWord.Text.Length > 0;
+        }
+
+        #endregion
+    }
+}

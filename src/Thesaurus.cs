@@ -9,6 +9,11 @@ using System.Text;
 
 namespace SuperSpellCheckerLibrary
 {
+	public enum THESAURUS_AVAILABLE_LANG
+	{
+		English
+	}
+
 	/// <summary>
 	/// Caches each language's decompressed line array in myThes, so each language resource is
 	/// decompressed only once.
@@ -134,10 +139,13 @@ namespace SuperSpellCheckerLibrary
 
 		string[] loadThesaurus(THESAURUS_AVAILABLE_LANG lang)
 		{
-			if (myThes.Contains(lang))
-				return (string[])myThes[lang];
+			if (!myThes.Contains(lang))
+				myThes.Add(lang, loadResourceLines("SuperSpellCheckerLibrary.Thes." + lang + ".bin"));
+			return (string[])myThes[lang];
+		}
 
-
+		internal static string[] loadResourceLines(string resourceName)
+		{
 			// Load the dictionary from the embedded resource
 			byte[] BigBuffer = new byte[99999999];		// Wasted space but no system.out of memory exceptions due to bad big buffer init policy.
 
@@ -147,7 +155,7 @@ namespace SuperSpellCheckerLibrary
 
 			byte[] buffer = new byte[0x1000];
 			Assembly assm = Assembly.GetExecutingAssembly();
-			BinaryReader reader = new BinaryReader(assm.GetManifestResourceStream("SuperSpellCheckerLibrary.Thes." + lang + ".bin"));
+			BinaryReader reader = new BinaryReader(assm.GetManifestResourceStream(resourceName));
 			MemoryStream compressed = new MemoryStream();
 
 			while ((bytesRead = reader.Read(buffer, 0, 0x1000)) > 0)
@@ -160,9 +168,7 @@ namespace SuperSpellCheckerLibrary
 			dataLen = Utils.ReadAllBytesFromStream(stream_decompressed, BigBuffer);
 			txt = System.Text.Encoding.UTF8.GetString(BigBuffer, 0, dataLen);
 			// Split is on '\n' only, so a line can keep a trailing '\r'.
-			myThes.Add(lang, new List<string>(txt.Split('\n')).ToArray());
-
-			return (string[])myThes[lang];
+			return new List<string>(txt.Split('\n')).ToArray();
 		}
 	}
 }

@@ -301,6 +301,9 @@ namespace SuperSpellCheckerLibrary
                 {
                     this.rtf = ((RichTextBox)c).Rtf;
                     this.rtbTextChecked.Rtf = ((RichTextBox)c).Rtf;
+                    // Mono can leave the selection past the end of the new text, where the
+                    // formatting below throws.
+                    this.rtbTextChecked.Select(0, 0);
 
                     // A plain substring search in the RTF markup, not whole-word, while the text
                     // index comes from Find on the displayed text.
@@ -318,6 +321,7 @@ namespace SuperSpellCheckerLibrary
                     this.rtf = TextControlProxy.SaveRTF(c);
 
                     this.rtbTextChecked.Rtf = this.rtf;
+                    this.rtbTextChecked.Select(0, 0);
 
                     auxFoundRichText = this.rtf.IndexOf(word, this.foundRTFIndex);
 

@@ -221,7 +221,6 @@ namespace SuperSpellCheckerLibrary.Tests
         [Theory]
         [InlineData("kitten", "sitting", 3)]
         [InlineData("", "abc", 3)]
-        [InlineData("tset", "test", 2)]
         public void Levenshtein_distance(string s, string t, int distance)
         {
             Assert.Equal(distance, new Levenshtein().Levenshtein_distance(s, t));

@@ -37,7 +37,8 @@ namespace SuperSpellCheckerLibrary
                 parentControl.DisplayRectangle :
                 ((DataGridView)parentControl).GetCellDisplayRectangle(columnIndex, rowIndex, true);
 
-            textBoxGraphics.FillRectangle(new SolidBrush(Color.FromArgb(100, Color.Yellow)), paintingBounds);
+            using (SolidBrush brush = new SolidBrush(Color.FromArgb(100, Color.Yellow)))
+                textBoxGraphics.FillRectangle(brush, paintingBounds);
 		}
 	}
 }

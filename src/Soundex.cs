@@ -24,11 +24,12 @@ namespace SuperSpellCheckerLibrary
             for (int index = 1; index < length; index++)
             {
                 string letvalue = Transform(working.Substring(index, 1));
-                // A code is skipped when it equals the last char appended. Because vowels, H and W
-                // are dropped, equal codes on either side of them merge. Example: "Bab" gives B
-                // and then a single 1, as "B100".
+                // A code is skipped when it equals the last code appended, or the first letter's
+                // code while none is. Because vowels, H and W are dropped, equal codes on either
+                // side of them merge. Example: "Pfister" skips the F, coded 1 as P is, and gives
+                // "P236".
                 if (
-                  (!letvalue.Equals(resultBuilder.ToString().Substring(resultBuilder.Length - 1)))
+                  (!letvalue.Equals(resultBuilder.Length == 1 ? Transform(working.Substring(0, 1)) : resultBuilder.ToString().Substring(resultBuilder.Length - 1)))
                   &&
                   (!letvalue.Equals("A")) &&
                   (!letvalue.Equals("S")) &&

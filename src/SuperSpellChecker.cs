@@ -62,6 +62,7 @@ namespace SuperSpellCheckerLibrary
                 if(value!=null)
                 {
                     frm = value;
+                    frm.KeyUp -= new KeyEventHandler(frm_KeyUp);
                     frm.KeyUp += new KeyEventHandler(frm_KeyUp);
                     // Lets the form see key presses before the focused control does, so the
                     // hotkeys work from any field.

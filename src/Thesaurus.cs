@@ -160,12 +160,14 @@ namespace SuperSpellCheckerLibrary
 
 			while ((bytesRead = reader.Read(buffer, 0, 0x1000)) > 0)
 				compressed.Write(buffer, 0, bytesRead);
+			reader.Close();
 
 			compressed.Position = 0;
 			// The resource is read as raw deflate data and is fully buffered in memory first.
 			DeflateStream stream_decompressed = new DeflateStream(compressed, CompressionMode.Decompress);
 
 			dataLen = Utils.ReadAllBytesFromStream(stream_decompressed, BigBuffer);
+			stream_decompressed.Close();
 			txt = System.Text.Encoding.UTF8.GetString(BigBuffer, 0, dataLen);
 			// Split is on '\n' only, so a line can keep a trailing '\r'.
 			return new List<string>(txt.Split('\n')).ToArray();

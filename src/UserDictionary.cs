@@ -23,8 +23,7 @@ namespace SuperSpellCheckerLibrary
         }
 
         /// <summary>
-        /// Loads on first access. If loading throws, userDictionary stays null and this getter
-        /// returns null.
+        /// Loads on first access. If loading throws, the dictionary is empty.
         /// </summary>
         public string[] Items
         {
@@ -130,6 +129,7 @@ namespace SuperSpellCheckerLibrary
             }
             catch
             {
+                userDictionary = new string[0];
             }
         }
         #endregion

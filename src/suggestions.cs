@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Drawing;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 
 
@@ -204,9 +205,8 @@ namespace SuperSpellCheckerLibrary
                 case "TextControl":
                     rtfContent = TextControlProxy.SaveRTF(this.parentControl);
 
-                    // String.Replace is case-sensitive and changes every occurrence, including
-                    // ones inside longer words.
-                    rtfContent = rtfContent.Replace(this.word, goodWord);
+                    // Every whole, case-sensitive occurrence changes, and none in a longer word.
+                    rtfContent = wholeWord(this.word).Replace(rtfContent, m => goodWord);
 
                     TextControlProxy.LoadRTF(parentControl, rtfContent);
                     break;
@@ -215,12 +215,16 @@ namespace SuperSpellCheckerLibrary
 
                     cellValue = dv[this.columnIndex, this.rowIndex].Value.ToString();
 
-                    cellValue = cellValue.Replace(this.word, goodWord);
+                    cellValue = wholeWord(this.word).Replace(cellValue, m => goodWord);
 
                     dv[this.columnIndex, this.rowIndex].Value = cellValue;
                     break;
+                case "RichTextBox":
+                    // Replaced in the RTF, so the formatting stays
+                    ((RichTextBox)this.parentControl).Rtf = wholeWord(this.word).Replace(((RichTextBox)this.parentControl).Rtf, m => goodWord);
+                    break;
                 default:
-                    this.parentControl.Text = this.parentControl.Text.Replace(this.word, goodWord);
+                    this.parentControl.Text = wholeWord(this.word).Replace(this.parentControl.Text, m => goodWord);
                     break;
             }
 
@@ -282,14 +286,12 @@ namespace SuperSpellCheckerLibrary
             {
                 this.rtf = c.Text;
 
-                this.rtbTextChecked.Text = this.rtf;
+                // A line break keeps its two chars, so an index in the preview is one in the text.
+                this.rtbTextChecked.Text = this.rtf.Replace("\r\n", " \n");
 
                 auxFoundRichText = this.rtbTextChecked.Find(word, this.foundTextIndex, RichTextBoxFinds.WholeWord | RichTextBoxFinds.MatchCase);
 
-                if (auxFoundRichText >= 0)
-                {
-                    this.foundRTFIndex = this.foundTextIndex = auxFoundRichText;
-                }
+                this.foundRTFIndex = this.foundTextIndex = auxFoundRichText;
             }
             else
             {
@@ -305,16 +307,11 @@ namespace SuperSpellCheckerLibrary
                     // formatting below throws.
                     this.rtbTextChecked.Select(0, 0);
 
-                    // A plain substring search in the RTF markup, not whole-word, while the text
-                    // index comes from Find on the displayed text.
-                    auxFoundRichText = this.rtbTextChecked.Rtf.IndexOf(word, this.foundRTFIndex);
+                    auxFoundRichText = indexOfWord(this.rtbTextChecked.Rtf, word, this.foundRTFIndex);
 
-                    if (auxFoundRichText >= 0)
-                    {
-                        this.foundTextIndex = this.rtbTextChecked.Find(word, this.foundTextIndex, RichTextBoxFinds.WholeWord | RichTextBoxFinds.MatchCase);
+                    this.foundTextIndex = this.rtbTextChecked.Find(word, this.foundTextIndex, RichTextBoxFinds.WholeWord | RichTextBoxFinds.MatchCase);
 
-                        this.foundRTFIndex = auxFoundRichText;
-                    }
+                    this.foundRTFIndex = auxFoundRichText;
                 }
                 else if (typeName == "TextControl")
                 {
@@ -323,14 +320,11 @@ namespace SuperSpellCheckerLibrary
                     this.rtbTextChecked.Rtf = this.rtf;
                     this.rtbTextChecked.Select(0, 0);
 
-                    auxFoundRichText = this.rtf.IndexOf(word, this.foundRTFIndex);
+                    auxFoundRichText = indexOfWord(this.rtf, word, this.foundRTFIndex);
 
-                    if (auxFoundRichText >= 0)
-                    {
-                        this.foundTextIndex = this.rtbTextChecked.Find(word, this.foundTextIndex, RichTextBoxFinds.WholeWord | RichTextBoxFinds.MatchCase);
+                    this.foundTextIndex = this.rtbTextChecked.Find(word, this.foundTextIndex, RichTextBoxFinds.WholeWord | RichTextBoxFinds.MatchCase);
 
-                        this.foundRTFIndex = auxFoundRichText;
-                    }
+                    this.foundRTFIndex = auxFoundRichText;
                 }
                 else if (typeName == "DataGridView")
                 {
@@ -343,14 +337,11 @@ namespace SuperSpellCheckerLibrary
 
                         this.rtf = valueString;
 
-                        this.rtbTextChecked.Text = this.rtf;
+                        this.rtbTextChecked.Text = this.rtf.Replace("\r\n", " \n");
 
                         auxFoundRichText = this.rtbTextChecked.Find(word, this.foundTextIndex, RichTextBoxFinds.WholeWord | RichTextBoxFinds.MatchCase);
 
-                        if (auxFoundRichText >= 0)
-                        {
-                            this.foundRTFIndex = this.foundTextIndex = auxFoundRichText;
-                        }
+                        this.foundRTFIndex = this.foundTextIndex = auxFoundRichText;
                     }
                 }
                 else
@@ -388,6 +379,24 @@ namespace SuperSpellCheckerLibrary
             this.rtbTextChecked.Select(0, 0);
 
             return foundRTFIndex >= 0;
+        }
+
+        /// <summary>
+        /// Matches the word whole, as Find does in the displayed text. A backslash counts as part
+        /// of a word, so that no RTF control word matches.
+        /// </summary>
+        private static Regex wholeWord(string word)
+        {
+            return new Regex(@"(?<![\\\w])" + Regex.Escape(word) + @"(?!\w)");
+        }
+
+        /// <summary>
+        /// The index of the word, whole, in the RTF markup, or -1.
+        /// </summary>
+        private static int indexOfWord(string rtf, string word, int startIndex)
+        {
+            Match match = wholeWord(word).Match(rtf, startIndex);
+            return match.Success ? match.Index : -1;
         }
 
         private void txtGoodWord_TextChanged(object sender, EventArgs e)

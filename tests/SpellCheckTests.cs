@@ -56,6 +56,29 @@ namespace SuperSpellCheckerLibrary.Tests
             }
         }
 
+        [Theory]
+        [InlineData(typeof(RichTextBox), "btReplace")]
+        [InlineData(typeof(RichTextBox), "btReplaceAll")]
+        [InlineData(typeof(TextControl), "btReplace")]
+        [InlineData(typeof(TextControl), "btReplaceAll")]
+        public void A_rich_field_has_only_the_misspelt_word_replaced_and_keeps_its_formatting(Type type, string button)
+        {
+            RichTextBox field = (RichTextBox)Activator.CreateInstance(type);
+            field.Text = "A house, a hous";
+            using (Form form = Show(field))
+            using (Answer answer = new Answer("house", button))
+            {
+                field.Select(2, 5);
+                field.SelectionFont = new Font(field.Font, FontStyle.Bold);
+
+                NewChecker().doSpellCheck(field);
+
+                Assert.Equal("A house, a house", field.Text.TrimEnd('\n'));
+                field.Select(2, 5);
+                Assert.True(field.SelectionFont.Bold);
+            }
+        }
+
         [Fact]
         public void Misspelt_words_of_a_TextControl_are_replaced_in_its_rtf()
         {
@@ -211,7 +234,7 @@ namespace SuperSpellCheckerLibrary.Tests
 
         [Theory]
         [InlineData("Robert", "R163")]
-        [InlineData("Bab", "B100")]
+        [InlineData("Pfister", "P236")]
         [InlineData("a", "A000")]
         public void Soundex_codes(string word, string code)
         {
@@ -238,6 +261,10 @@ namespace SuperSpellCheckerLibrary.Tests
             dictionary.Add("cat");
             dictionary.Add("eel");
             Assert.Equal("cat dog bird -blank line here- fish eel", File.ReadAllText(file));
+
+            // A file that can't be read counts as empty
+            using (new FileStream(file, FileMode.Open, FileAccess.Read, FileShare.None))
+                Assert.Empty(new UserDictionary(file).Items);
         }
     }
 }

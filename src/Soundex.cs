@@ -19,7 +19,7 @@ namespace SuperSpellCheckerLibrary
             StringBuilder resultBuilder = new StringBuilder();
 
             int length = working.Length;
-            StringBuilder result = resultBuilder.Append(working.Substring(0, 1));
+            resultBuilder.Append(working.Substring(0, 1));
 
             for (int index = 1; index < length; index++)
             {
@@ -37,7 +37,7 @@ namespace SuperSpellCheckerLibrary
                     resultBuilder.Append(letvalue);
             }
             // Padding makes sure the Substring(0, 4) below always has 4 chars.
-            result = resultBuilder.Append("0000");
+            resultBuilder.Append("0000");
             return resultBuilder.ToString().Substring(0, 4);
         }
 
@@ -48,8 +48,7 @@ namespace SuperSpellCheckerLibrary
         /// </summary>
         private static string Transform(string aString)
         {
-            string result = aString;
-            if (result != null)
+            if (aString != null)
             {
                 // Rebuilt on every call. The numbers only select a switch case.
                 Dictionary<string, int> _letterValues = new Dictionary<string, int>(26);
@@ -83,7 +82,7 @@ namespace SuperSpellCheckerLibrary
                 }
 
                 int theValue;
-                if (_letterValues.TryGetValue(result, out theValue))
+                if (_letterValues.TryGetValue(aString, out theValue))
                 {
                     switch (theValue)
                     {

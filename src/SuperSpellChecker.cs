@@ -42,7 +42,7 @@ namespace SuperSpellCheckerLibrary
                         IDesignerHost host = (IDesignerHost)this.GetService(typeof(IDesignerHost));
                         if (host != null)
                         {
-                            object form = (object)host.RootComponent;
+                            object form = host.RootComponent;
                             if (form != null)
                             {
                                 // Goes through the setter so the designer's root form also gets
@@ -97,7 +97,7 @@ namespace SuperSpellCheckerLibrary
 
         public void doSpellCheck(Control control)
         {
-            bool b = m_SpellChecker.doSpellCheck(control,m_SpellChecker_Lang, -1, -1);
+            m_SpellChecker.doSpellCheck(control,m_SpellChecker_Lang, -1, -1);
         }
 
         public void doSpellCheck(DataGridView dg, int columnIndex)
@@ -118,7 +118,7 @@ namespace SuperSpellCheckerLibrary
 
         public void doThesaurus(Control control)
         {
-            bool b = m_Thesaurus.doThesaurus(control,m_Thesaurus_Lang, -1, -1);
+            m_Thesaurus.doThesaurus(control,m_Thesaurus_Lang, -1, -1);
         }
 
         void frm_KeyUp(object sender, KeyEventArgs e)
@@ -138,19 +138,18 @@ namespace SuperSpellCheckerLibrary
                 // only spell checking runs.
                 if (e.KeyCode == m_SpellCheckerActionKey)
                 {
-                    bool bRes = m_SpellChecker.doSpellCheck(frm.ActiveControl, m_SpellChecker_Lang, -1, -1);
+                    m_SpellChecker.doSpellCheck(frm.ActiveControl, m_SpellChecker_Lang, -1, -1);
                 }
                 else if (e.KeyCode == m_ThesaurusActionKey)
                 {
-                    bool b = m_Thesaurus.doThesaurus(frm.ActiveControl, m_Thesaurus_Lang, -1, -1);
+                    m_Thesaurus.doThesaurus(frm.ActiveControl, m_Thesaurus_Lang, -1, -1);
                 }
             }
         }
 
         public string[] getSpellCheckerSuggestions(string wordToVerify)
         {
-            string[] list = m_SpellChecker.doGetProposalWordList(wordToVerify, m_SpellChecker_Lang);
-            return list;
+            return m_SpellChecker.doGetProposalWordList(wordToVerify, m_SpellChecker_Lang);
         }
 
         public string[] getThesaurusSynonyms(string word)

@@ -13,19 +13,16 @@ namespace SuperSpellCheckerLibrary
 		{
 			// Load the object from its text
 			object[] methodparams = new object[] { text, 8 };   // Options 8 = As RTF
-			object[] invokeparams = methodparams;
-			MethodInfo method;
 
 			var cType = c.GetType();
-			foreach (MethodInfo theMethod in cType.GetMethods())
+			foreach (MethodInfo method in cType.GetMethods())
 			{
-				method = theMethod;
 				var pInfo = method.GetParameters();
 
 				if (method.Name == "Load" && pInfo.Length == 2
 					&& pInfo[0].Name == "stringData")
 				{
-					object properties = method.Invoke(c, invokeparams);
+					method.Invoke(c, methodparams);
 					break;
 				}
 			}
@@ -35,29 +32,23 @@ namespace SuperSpellCheckerLibrary
 		{
 			// Get the RTF
 			object[] methodparams = new object[] { "", 8 };   // Options 8 = As RTF
-			object[] invokeparams = methodparams;
-			MethodInfo method;
 
 			var cType = c.GetType();
-			string theResult;
-			foreach (MethodInfo theMethod in cType.GetMethods())
+			foreach (MethodInfo method in cType.GetMethods())
 			{
-				method = theMethod;
 				var pInfo = method.GetParameters();
 
 				if (method.Name == "Save" && pInfo.Length == 2
 					&& pInfo[0].Name == "stringData")
 				{
-					object properties = method.Invoke(c, invokeparams);
+					method.Invoke(c, methodparams);
 					// Save hands back the text through its first parameter, and Invoke copies that
 					// back into methodparams[0].
-					theResult = (string)methodparams[0];
 					break;
 				}
 			}
 			// If no Save matched, this is still the initial "".
-			theResult = (string)methodparams[0];
-			return theResult;
+			return (string)methodparams[0];
 		}
 	}
 }

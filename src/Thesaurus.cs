@@ -88,8 +88,6 @@ namespace SuperSpellCheckerLibrary
 			Application.DoEvents();
 			List<string> synonyms = doGetSynonymGroups(word, lang);
 
-            DialogResult wait = new DialogResult();
-
             Synonyms synonymDialog = new Synonyms(word, synonyms);
 
             // With no groups the dialog is disposed without being shown, and "$" in the message
@@ -97,7 +95,7 @@ namespace SuperSpellCheckerLibrary
             if (synonyms.Count == 0)
             {
                 synonymDialog.Dispose();
-                wait = MessageBox.Show(synonymDialog.s_AuxLabelNoResults.Replace("$", word), synonymDialog.s_AuxLabelNoResultsTitle, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                MessageBox.Show(synonymDialog.s_AuxLabelNoResults.Replace("$", word), synonymDialog.s_AuxLabelNoResultsTitle, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return false;
             }
 
@@ -158,7 +156,7 @@ namespace SuperSpellCheckerLibrary
 			BinaryReader reader = new BinaryReader(assm.GetManifestResourceStream(resourceName));
 			MemoryStream compressed = new MemoryStream();
 
-			while ((bytesRead = reader.Read(buffer, 0, 0x1000)) > 0)
+			while ((bytesRead = reader.Read(buffer, 0, buffer.Length)) > 0)
 				compressed.Write(buffer, 0, bytesRead);
 			reader.Close();
 
@@ -170,7 +168,7 @@ namespace SuperSpellCheckerLibrary
 			stream_decompressed.Close();
 			txt = System.Text.Encoding.UTF8.GetString(BigBuffer, 0, dataLen);
 			// Split is on '\n' only, so a line can keep a trailing '\r'.
-			return new List<string>(txt.Split('\n')).ToArray();
+			return txt.Split('\n');
 		}
 	}
 }

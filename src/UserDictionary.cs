@@ -12,7 +12,6 @@ namespace SuperSpellCheckerLibrary
 
         public UserDictionary(string dictFile)
         {
-            m_userDictionaryFile = "";
             m_userDictionaryFile = dictFile;
         }
 
@@ -113,8 +112,7 @@ namespace SuperSpellCheckerLibrary
                         }
                         else
                         {
-                            char[] tempSplitChar = { ' ' };
-                            explodeString.AddRange(userDictionary[i].Split(tempSplitChar));
+                            explodeString.AddRange(userDictionary[i].Split(' '));
                         }
                     }
 

@@ -27,7 +27,7 @@ namespace SuperSpellCheckerLibrary
 		public static int ReadAllBytesFromStream(Stream stream, byte[] buffer)
 		{
 			// This method is used to read all bytes from a stream.
-			int readLen = 0, offset = 0, totalRead = 0;
+			int readLen = 0, offset = 0;
 
 			while (true)
 			{
@@ -36,10 +36,9 @@ namespace SuperSpellCheckerLibrary
 				readLen = stream.Read(buffer, offset, 100);
 				if (readLen == 0) break;
 				offset += readLen;
-				totalRead += readLen;
 			}
 
-			return totalRead;
+			return offset;
 		}
 	}
 }

@@ -114,7 +114,7 @@ namespace SuperSpellCheckerLibrary
 
         private void btIgnoreAll_Click(object sender, EventArgs e)
         {
-            int r = this.ignoreList.Add(this.word);
+            this.ignoreList.Add(this.word);
 
             this.Close();
         }
@@ -259,8 +259,6 @@ namespace SuperSpellCheckerLibrary
 
             this.userDictionary = userDictionary;
 
-            int auxFoundRichText;
-            string valueString;
             DataGridView dv;
             object value;
 
@@ -289,9 +287,7 @@ namespace SuperSpellCheckerLibrary
                 // A line break keeps its two chars, so an index in the preview is one in the text.
                 this.rtbTextChecked.Text = this.rtf.Replace("\r\n", " \n");
 
-                auxFoundRichText = this.rtbTextChecked.Find(word, this.foundTextIndex, RichTextBoxFinds.WholeWord | RichTextBoxFinds.MatchCase);
-
-                this.foundRTFIndex = this.foundTextIndex = auxFoundRichText;
+                this.foundRTFIndex = this.foundTextIndex = this.rtbTextChecked.Find(word, this.foundTextIndex, RichTextBoxFinds.WholeWord | RichTextBoxFinds.MatchCase);
             }
             else
             {
@@ -307,11 +303,9 @@ namespace SuperSpellCheckerLibrary
                     // formatting below throws.
                     this.rtbTextChecked.Select(0, 0);
 
-                    auxFoundRichText = indexOfWord(this.rtbTextChecked.Rtf, word, this.foundRTFIndex);
+                    this.foundRTFIndex = indexOfWord(this.rtbTextChecked.Rtf, word, this.foundRTFIndex);
 
                     this.foundTextIndex = this.rtbTextChecked.Find(word, this.foundTextIndex, RichTextBoxFinds.WholeWord | RichTextBoxFinds.MatchCase);
-
-                    this.foundRTFIndex = auxFoundRichText;
                 }
                 else if (typeName == "TextControl")
                 {
@@ -320,11 +314,9 @@ namespace SuperSpellCheckerLibrary
                     this.rtbTextChecked.Rtf = this.rtf;
                     this.rtbTextChecked.Select(0, 0);
 
-                    auxFoundRichText = indexOfWord(this.rtf, word, this.foundRTFIndex);
+                    this.foundRTFIndex = indexOfWord(this.rtf, word, this.foundRTFIndex);
 
                     this.foundTextIndex = this.rtbTextChecked.Find(word, this.foundTextIndex, RichTextBoxFinds.WholeWord | RichTextBoxFinds.MatchCase);
-
-                    this.foundRTFIndex = auxFoundRichText;
                 }
                 else if (typeName == "DataGridView")
                 {
@@ -333,15 +325,11 @@ namespace SuperSpellCheckerLibrary
 
                     if (value != null)
                     {
-                        valueString = value.ToString();
-
-                        this.rtf = valueString;
+                        this.rtf = value.ToString();
 
                         this.rtbTextChecked.Text = this.rtf.Replace("\r\n", " \n");
 
-                        auxFoundRichText = this.rtbTextChecked.Find(word, this.foundTextIndex, RichTextBoxFinds.WholeWord | RichTextBoxFinds.MatchCase);
-
-                        this.foundRTFIndex = this.foundTextIndex = auxFoundRichText;
+                        this.foundRTFIndex = this.foundTextIndex = this.rtbTextChecked.Find(word, this.foundTextIndex, RichTextBoxFinds.WholeWord | RichTextBoxFinds.MatchCase);
                     }
                 }
                 else
@@ -365,7 +353,7 @@ namespace SuperSpellCheckerLibrary
             this.word = word;
 
             // Every "$" in the template label is replaced by the word in double quotes.
-            this.lblReplaceWith.Text = this.lblAuxReplaceWith.Text.Replace("$", '"'.ToString() + word + '"'.ToString());
+            this.lblReplaceWith.Text = this.lblAuxReplaceWith.Text.Replace("$", "\"" + word + "\"");
             this.lblProgress.Text = percentageComplete.ToString() + " %";
 
             // Find above selected the match in the preview box, so this formatting lands only on

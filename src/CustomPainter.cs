@@ -12,11 +12,11 @@ namespace SuperSpellCheckerLibrary
 		int columnIndex;
         System.Windows.Forms.Control parentControl;
 		int rowIndex;
-		Graphics textBoxGraphics;
-		public CustomPainter(System.Windows.Forms.Control textControl, int rowIndex, int columnIndex)
+		Graphics controlGraphics;
+		public CustomPainter(System.Windows.Forms.Control control, int rowIndex, int columnIndex)
 		{
-			parentControl = textControl;
-			textBoxGraphics = Graphics.FromHwnd(textControl.Handle);
+			parentControl = control;
+			controlGraphics = Graphics.FromHwnd(control.Handle);
 			this.rowIndex = rowIndex;
 			this.columnIndex = columnIndex;
 		}
@@ -38,7 +38,7 @@ namespace SuperSpellCheckerLibrary
                 ((DataGridView)parentControl).GetCellDisplayRectangle(columnIndex, rowIndex, true);
 
             using (SolidBrush brush = new SolidBrush(Color.FromArgb(100, Color.Yellow)))
-                textBoxGraphics.FillRectangle(brush, paintingBounds);
+                controlGraphics.FillRectangle(brush, paintingBounds);
 		}
 	}
 }

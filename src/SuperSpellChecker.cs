@@ -154,15 +154,15 @@ namespace SuperSpellCheckerLibrary
 
         public string[] getThesaurusSynonyms(string word)
         {
-            List<string> listTMP = m_Thesaurus.doGetSynonymGroups(word, m_Thesaurus_Lang);
+            List<string> synonymGroups = m_Thesaurus.doGetSynonymGroups(word, m_Thesaurus_Lang);
 
             List<string> list = new List<string>();
 
             // Only the first synonym group is used. Entries are not trimmed, so "big,large,,big"
             // gives { "big", "large" }, while " large" would count as a separate word.
-            if (listTMP.Count >= 1)
+            if (synonymGroups.Count >= 1)
             {
-                string[] arr = listTMP[0].Split(',');
+                string[] arr = synonymGroups[0].Split(',');
                 foreach (string s in arr)
                 {
                     if (s.Length > 0 && !list.Contains(s))

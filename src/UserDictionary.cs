@@ -46,18 +46,18 @@ namespace SuperSpellCheckerLibrary
             if (userDictionary == null)
                 loadDictionary();
 
-            List<string> userDicttmp = new List<string>();
-            userDicttmp.AddRange(userDictionary);
+            List<string> words = new List<string>();
+            words.AddRange(userDictionary);
 
             // Contains is case-sensitive. A word already present is not written again.
-            if (userDicttmp.Contains(wordToAdd))
+            if (words.Contains(wordToAdd))
             {
                 return;
             }
             else
             {
-                userDicttmp.Add(wordToAdd);
-                userDictionary = userDicttmp.ToArray();
+                words.Add(wordToAdd);
+                userDictionary = words.ToArray();
                 StringBuilder myStringBuilder = new StringBuilder();
                 // Rewrites the whole file as one space-separated line. Example: ["cat", "dog"] is
                 // written as "cat dog".
@@ -99,7 +99,7 @@ namespace SuperSpellCheckerLibrary
                 else
                 {
                     userDictionary = System.IO.File.ReadAllLines(m_userDictionaryFile);
-                    List<string> explodeString = new List<string>();
+                    List<string> words = new List<string>();
 
                     for (int i = 0; i < userDictionary.Length; i++)
                     {
@@ -108,15 +108,15 @@ namespace SuperSpellCheckerLibrary
                         // example "a  b" gives "a", "", "b".
                         if (!(userDictionary[i].IndexOf(' ') >= 1))
                         {
-                            explodeString.Add(userDictionary[i]);
+                            words.Add(userDictionary[i]);
                         }
                         else
                         {
-                            explodeString.AddRange(userDictionary[i].Split(' '));
+                            words.AddRange(userDictionary[i].Split(' '));
                         }
                     }
 
-                    userDictionary = explodeString.ToArray();
+                    userDictionary = words.ToArray();
                 }
 
                 // Empty entries become "-blank line here-", which Add then writes back to the file

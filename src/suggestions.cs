@@ -54,12 +54,12 @@ namespace SuperSpellCheckerLibrary
         }
 
 
-        internal void addSuggestedWords(string[] propossedWords)
+        internal void addSuggestedWords(string[] proposedWords)
         {
 
             this.lstSuggestions.Items.Clear();
 
-            foreach (string item in propossedWords)
+            foreach (string item in proposedWords)
             {
                 this.lstSuggestions.Items.Add(item);
 
@@ -93,7 +93,7 @@ namespace SuperSpellCheckerLibrary
 
         private void btAdd_Click(object sender, EventArgs e)
         {
-            m_addWordToUserDictionary(this.word);
+            addWordToUserDictionary(this.word);
         }
 
         private void btCancel_Click(object sender, EventArgs e)
@@ -121,7 +121,7 @@ namespace SuperSpellCheckerLibrary
 
         private void btReplace_Click(object sender, EventArgs e)
         {
-            #region convertintToRTF
+            #region replacing the word
             String rtfContent = "";
             String goodWord = this.txtGoodWord.Text;
             String typeName = this.parentControl.GetType().Name;
@@ -184,10 +184,10 @@ namespace SuperSpellCheckerLibrary
 
             #endregion
 
-            ////if the $textBoxGood text was edited adicionar ao dicionario
+            // An edited replacement is added to the user dictionary
             if (wordEdited)
             {
-                m_addWordToUserDictionary(txtGoodWord.Text);
+                addWordToUserDictionary(txtGoodWord.Text);
             }
 
             this.Close();
@@ -228,10 +228,10 @@ namespace SuperSpellCheckerLibrary
                     break;
             }
 
-            //if the $textBoxGood text was edited adicionar ao dicionario
+            // An edited replacement is added to the user dictionary
             if (wordEdited)
             {
-                m_addWordToUserDictionary(txtGoodWord.Text);
+                addWordToUserDictionary(txtGoodWord.Text);
             }
 
             this.Close();
@@ -246,7 +246,7 @@ namespace SuperSpellCheckerLibrary
             this.wordEdited = false;
         }
 
-        private void m_addWordToUserDictionary(string wordToAdd)
+        private void addWordToUserDictionary(string wordToAdd)
         {
             this.userDictionary.Add(wordToAdd);
         }
